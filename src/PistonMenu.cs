@@ -43,6 +43,9 @@ public class PistonMenu : MonoBehaviour
 	[NonSerialized]
 	public static int MLimit;
 
+	[NonSerialized]
+	public static int PLimit;
+
 	public GameObject Part;
 
 	public int Level;

@@ -46,16 +46,15 @@ public class PistonRemove : MonoBehaviour
 	public virtual void Update()
 	{
 		bool flag = true;
-		// ResetPos is read and cleared by name through the runtime, so a matching static must
-		// exist on LevelResultGui or this fails at run time.
-		if (gameObject.tag == "Self-Destruct Piston" && RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(typeof(LevelResultGui), "ResetPos"), true))
+		// ResetSPos, set by Try Again, is read and cleared by name through the runtime.
+		if (gameObject.tag == "Self-Destruct Piston" && RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(typeof(LevelResultGui), "ResetSPos"), true))
 		{
 			Vector3 position = transform.position;
-			// Lifting the piston to height 20 moves it off the board; clearing ResetPos after that
+			// Lifting the piston to height 20 moves it off the board; clearing ResetSPos after that
 			// makes the reset happen once.
 			position.y = 20;
 			transform.position = position;
-			RuntimeServices.SetProperty(typeof(LevelResultGui), "ResetPos", false);
+			RuntimeServices.SetProperty(typeof(LevelResultGui), "ResetSPos", false);
 		}
 		base.audio.ignoreListenerVolume = flag;
 		if (isUsed == flag)
@@ -101,7 +100,7 @@ public class PistonRemove : MonoBehaviour
 		}
 		if (gameObject.tag == "Portal2" && Input.GetMouseButton(1))
 		{
-			// PLimit is read and written by name, so PistonMenu must expose it under that name.
+			// PLimit is read and written by name through the runtime.
 			RuntimeServices.SetProperty(typeof(PistonMenu), "PLimit", RuntimeServices.InvokeBinaryOperator("op_Addition", UnityRuntimeServices.GetProperty(typeof(PistonMenu), "PLimit"), 1));
 			UnityEngine.Object.Destroy(gameObject);
 		}

@@ -28,6 +28,9 @@ public class PushAnimate : MonoBehaviour
 	[NonSerialized()]
 	public static int RepeatNumber = 0;
 
+	[NonSerialized()]
+	public static object SlowDown;
+
 	public PushAnimate()
 	{
 	}

@@ -126,8 +126,8 @@ public class PushStart : MonoBehaviour
 	public virtual void FixedUpdate()
 	{
 		bool flag = true;
-		// SlowDown is read by name from PushAnimate every physics step and overrides any speed set
-		// by the Changer triggers.
+		// SlowDown is read by name from PushAnimate every physics step; while it is unset, neither
+		// branch runs and the speed set by the Changer triggers holds.
 		if (RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(typeof(PushAnimate), "SlowDown"), true))
 		{
 			MoveSpeed = 3f;
