@@ -178,7 +178,7 @@ public class Placement : MonoBehaviour
 			}
 			if (HasMagnet == flag)
 			{
-				if (PistonMenu.MLimit <= 0)
+				if (PistonMenu.MLimit <= 0 || !AllowM)
 				{
 					PistonMenu.ALimit -= 1;
 					PistonMenu.RLimit -= 1;

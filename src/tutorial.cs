@@ -122,14 +122,16 @@ public class Tutorial : MonoBehaviour
         if (Tut2Page == 4)
             GUI.Box(new Rect((Screen.width / 2 - 250), (Screen.height - 50), 500, 50), "That's     about     it!     Pretty     Simple!    Thanks     for     playing!     More     Tutorials     Soon!");
 
-        // This runs on every call regardless of page, so the arrows lock as soon as the coroutine
-        // starts and each one unlocks and destroys after ten seconds.
-        Limit = true;
-        yield return new WaitForSeconds(10);
+        // On the last page the arrows lock, and ten seconds later they unlock and the tutorial ends.
+        if (Tut2Page == 4)
+        {
+            Limit = true;
+            yield return new WaitForSeconds(10);
 
-        Limit = false;
+            Limit = false;
 
-        Destroy(this);
+            Destroy(this);
+        }
 
     }
 
