@@ -88,8 +88,6 @@ namespace UnityEngine
 			destroys = new List<(Object, double)>();
 			contacts = new HashSet<(BoxCollider, BoxCollider)>();
 			routines = new List<Routine>();
-			Time.time = 0f;
-			Application.loadedLevel = 0;
 			AudioListener.volume = 1f;
 			QualitySettings.vSyncCount = 0;
 			QualitySettings.antiAliasing = 0;
@@ -136,7 +134,6 @@ namespace UnityEngine
 		{
 			frame++;
 			now += Time.fixedDeltaTime;
-			Time.time = (float)now;
 			foreach (MonoBehaviour mb in Behaviours())
 			{
 				if (!mb.awoken)
@@ -416,7 +413,6 @@ namespace UnityEngine
 			}
 			destroys.RemoveAll(d => d.target.destroyed);
 			MouseTarget = null;
-			Application.loadedLevel = index;
 			Log("load scene " + index);
 			SceneBuilder(index);
 		}
@@ -468,8 +464,6 @@ namespace UnityEngine
 
 	public static class Application
 	{
-		public static int loadedLevel;
-
 		/// <summary>The scene changes at the end of the frame.</summary>
 		public static void LoadLevel(int index)
 		{
@@ -485,8 +479,6 @@ namespace UnityEngine
 
 	public static class Time
 	{
-		public static float time;
-
 		public static float deltaTime = 0.02f;
 
 		public static float fixedDeltaTime = 0.02f;
