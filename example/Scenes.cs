@@ -1,6 +1,9 @@
 // The scenes, built in code: scene 0 boots, scene 1 is the menu, scenes 2 to 31 are the levels (the same small
 // board; 2 to 5 are tutorials 1 to 4). Art is a blank placeholder named after the field that holds it.
+using System;
+using System.Reflection;
 using UnityEngine;
+using Object = UnityEngine.Object;
 
 public static class Scenes
 {
@@ -15,28 +18,11 @@ public static class Scenes
 		}
 		else if (index == 1 && demo)
 		{
-			GameMenu menu = Make("Menu", Vector3.zero).AddComponent<GameMenu>();
-			menu.newSkin = Art<GUISkin>("newSkin");
-			menu.Title = Art<Texture2D>("Title");
-			menu.Logo = Art<Texture2D>("Logo");
-			menu.Lock = Art<Texture2D>("Lock");
-			menu.Complete = Art<Texture2D>("Complete");
-			menu.CompleteTexture = Art<Texture2D>("CompleteTexture");
-			menu.Locked = Art<Texture2D>("Locked");
+			Art(Make("Menu", Vector3.zero).AddComponent<GameMenu>());
 		}
 		else if (index == 1)
 		{
-			MainMenuGUI menu = Make("Menu", Vector3.zero).AddComponent<MainMenuGUI>();
-			menu.newSkin = Art<GUISkin>("newSkin");
-			menu.Title = Art<Texture2D>("Title");
-			menu.Logo = Art<Texture2D>("Logo");
-			menu.Lock = Art<Texture2D>("Lock");
-			menu.EasyTexture = Art<Texture2D>("EasyTexture");
-			menu.MediumTexture = Art<Texture2D>("MediumTexture");
-			menu.HardTexture = Art<Texture2D>("HardTexture");
-			menu.Complete = Art<Texture2D>("Complete");
-			menu.CompleteTexture = Art<Texture2D>("CompleteTexture");
-			menu.Locked = Art<Texture2D>("Locked");
+			Art(Make("Menu", Vector3.zero).AddComponent<MainMenuGUI>());
 		}
 		else if (index >= 2 && index <= 31)
 		{
@@ -61,13 +47,7 @@ public static class Scenes
 		part.SetActive(false);
 
 		GameObject manager = Make("Manager", Vector3.zero);
-		PistonMenu menu = manager.AddComponent<PistonMenu>();
-		menu.newSkin = Art<GUISkin>("newSkin");
-		menu.SelectedTexture = Art<Texture2D>("SelectedTexture");
-		menu.LeftArrow = Art<Texture2D>("LeftArrow");
-		menu.RightArrow = Art<Texture2D>("RightArrow");
-		menu.FrontArrow = Art<Texture2D>("FrontArrow");
-		menu.BackArrow = Art<Texture2D>("BackArrow");
+		PistonMenu menu = Art(manager.AddComponent<PistonMenu>());
 		menu.Part = part;
 		menu.Level = level;
 		menu.LevelName = "The Board";
@@ -77,50 +57,30 @@ public static class Scenes
 		menu.SelfLimit = 1;
 		menu.MagneticLimit = 1;
 
-		LevelResultGui result = Make("Result", Vector3.zero).AddComponent<LevelResultGui>();
-		result.newSkin = Art<GUISkin>("newSkin");
-		result.Manager = manager;
+		Art(Make("Result", Vector3.zero).AddComponent<LevelResultGui>()).Manager = manager;
 
 		GameObject sound = Make("SoundFX", Vector3.zero);
 		sound.AddComponent<AudioSource>();
-		SoundFX fx = sound.AddComponent<SoundFX>();
-		fx.PartHitSound = Art<AudioClip>("PartHitSound");
-		fx.PlacePistonSound = Art<AudioClip>("PlacePistonSound");
-		fx.WinSound = Art<AudioClip>("WinSound");
+		Art(sound.AddComponent<SoundFX>());
 
 		if (tutorial)
 		{
-			Tutorial guide = Make("Tutorial", Vector3.zero).AddComponent<Tutorial>();
-			guide.Skin = Art<GUISkin>("Skin");
-			guide.TutorialStage = level;
+			Art(Make("Tutorial", Vector3.zero).AddComponent<Tutorial>()).TutorialStage = level;
 		}
 
-		Material yellow = Art<Material>("Yellow");
-		Material red = Art<Material>("Red");
-		Material green = Art<Material>("Green");
-		Transform auto = Piston("Auto Piston", "Auto Piston", true, false, false, yellow, red, green);
-		Transform repeater = Piston("Repeater Piston", "RepeaterPiston", false, true, false, yellow, red, green);
-		Transform single = Piston("Self-Destruct Piston", "Self-Destruct Piston", true, false, true, yellow, red, green);
-		Transform magnetF = Piston("Magnet Piston F", "Magnetic Piston", false, false, false, yellow, red, green);
-		Transform magnetB = Piston("Magnet Piston B", "Magnetic Piston", false, false, false, yellow, red, green);
-		Transform magnetR = Piston("Magnet Piston R", "Magnetic Piston", false, false, false, yellow, red, green);
-		Transform magnetL = Piston("Magnet Piston L", "Magnetic Piston", false, false, false, yellow, red, green);
-		Material hover = Art<Material>("Hover");
-		Material click = Art<Material>("Click");
-		Material normal = Art<Material>("Normal");
-		Material notAllowed = Art<Material>("NotAllowed");
-		Material white = Art<Material>("White");
+		Transform auto = Piston("Auto Piston", "Auto Piston", true, false, false);
+		Transform repeater = Piston("Repeater Piston", "RepeaterPiston", false, true, false);
+		Transform single = Piston("Self-Destruct Piston", "Self-Destruct Piston", true, false, true);
+		Transform magnetF = Piston("Magnet Piston F", "Magnetic Piston", false, false, false);
+		Transform magnetB = Piston("Magnet Piston B", "Magnetic Piston", false, false, false);
+		Transform magnetR = Piston("Magnet Piston R", "Magnetic Piston", false, false, false);
+		Transform magnetL = Piston("Magnet Piston L", "Magnetic Piston", false, false, false);
 		foreach (Vector3 at in new[] { new Vector3(1f, 0f, 0f), new Vector3(0f, 0f, 1f), new Vector3(0f, 0f, -1f), new Vector3(2f, 0f, 0f) })
 		{
 			GameObject tile = Make("Tile", at);
 			Box(tile, Vector3.zero, new Vector3(1f, 1f, 1f));
-			tile.AddComponent<Renderer>().material = normal;
-			Placement place = tile.AddComponent<Placement>();
-			place.Hover = hover;
-			place.Click = click;
-			place.Normal = normal;
-			place.NotAllowed = notAllowed;
-			place.White = white;
+			Placement place = Art(tile.AddComponent<Placement>());
+			tile.AddComponent<Renderer>().material = place.Normal;
 			place.AutoPiston = auto;
 			place.RepeaterPiston = repeater;
 			place.SelfDestructPiston = single;
@@ -140,29 +100,26 @@ public static class Scenes
 		Marker("Outline", new Vector3(0f, 2f, -3f), new Vector3(1f, 1f, 1f));
 		GameObject portal = Marker("Portal1", new Vector3(2f, 2f, 1f), new Vector3(1f, 1f, 1f));
 		portal.AddComponent<AudioSource>();
-		portal.AddComponent<PistonRemove>().PopSound = Art<AudioClip>("PopSound");
+		Art(portal.AddComponent<PistonRemove>());
 	}
 
 	/// <summary>The piston faces -x in its own axes; its head and shaft's collider is the cell in front.</summary>
-	static Transform Piston(string name, string tag, bool auto, bool repeater, bool selfDestruct, Material yellow, Material red, Material green)
+	static Transform Piston(string name, string tag, bool auto, bool repeater, bool selfDestruct)
 	{
 		GameObject root = Make(name, Vector3.zero, tag);
 		Box(root, new Vector3(0f, -0.75f, 0f), new Vector3(0.9f, 2.4f, 0.9f));
 		root.AddComponent<AudioSource>();
 		if (selfDestruct) root.AddComponent<SelfDestruct>();
-		root.AddComponent<PistonRemove>().PopSound = Art<AudioClip>("PopSound");
+		Art(root.AddComponent<PistonRemove>());
 		GameObject shaft = Make("Head and Shaft", Vector3.zero, "Piston Head and Shaft", root);
 		Box(shaft, new Vector3(-1f, 0f, 0f), new Vector3(1f, 1f, 1f));
 		GameObject head = Make("Head", new Vector3(-0.4f, 0f, 0f), "Piston Head", shaft);
 		Box(head, Vector3.zero, new Vector3(0.2f, 0.6f, 0.6f));
 		head.AddComponent<Renderer>();
-		PushAnimate animate = shaft.AddComponent<PushAnimate>();
+		PushAnimate animate = Art(shaft.AddComponent<PushAnimate>());
 		animate.AutoPiston = auto;
 		animate.RepeaterPiston = repeater;
 		animate.PistonHead = head.transform;
-		animate.Yellow = yellow;
-		animate.Red = red;
-		animate.Green = green;
 		Animation clip = shaft.AddComponent<Animation>();
 		clip.clipName = "Piston (Extending and Retracting)";
 		clip.length = 0.5f;
@@ -203,8 +160,18 @@ public static class Scenes
 		box.size = size;
 	}
 
-	static T Art<T>(string name) where T : Object, new()
+	/// <summary>Gives each art field (texture, material, sound, skin) a blank placeholder named after the field.</summary>
+	static T Art<T>(T script) where T : Component
 	{
-		return new T { name = name };
+		foreach (FieldInfo field in typeof(T).GetFields())
+		{
+			if (typeof(Object).IsAssignableFrom(field.FieldType) && !typeof(Component).IsAssignableFrom(field.FieldType) && field.FieldType != typeof(GameObject))
+			{
+				Object art = (Object)Activator.CreateInstance(field.FieldType);
+				art.name = field.Name;
+				field.SetValue(script, art);
+			}
+		}
+		return script;
 	}
 }
