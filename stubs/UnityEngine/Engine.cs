@@ -540,16 +540,23 @@ namespace UnityEngine
 			Engine.Log("prefs " + key + "=" + value);
 		}
 
+		static Dictionary<string, int> saved;
+
+		static string savedFrom;
+
+		/// <summary>The file is read once for each path; writes go to memory and the file together.</summary>
 		static Dictionary<string, int> Read()
 		{
-			Dictionary<string, int> all = new Dictionary<string, int>();
-			if (!File.Exists(path)) return all;
+			if (savedFrom == path) return saved;
+			saved = new Dictionary<string, int>();
+			savedFrom = path;
+			if (!File.Exists(path)) return saved;
 			foreach (string line in File.ReadAllLines(path))
 			{
 				int eq = line.IndexOf('=');
-				if (eq > 0) all[line.Substring(0, eq)] = int.Parse(line.Substring(eq + 1));
+				if (eq > 0) saved[line.Substring(0, eq)] = int.Parse(line.Substring(eq + 1));
 			}
-			return all;
+			return saved;
 		}
 	}
 }
