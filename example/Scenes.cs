@@ -93,8 +93,13 @@ public static class Scenes
 
 		Marker("Changer", new Vector3(-2f, 2f, 0f), new Vector3(1f, 1f, 1f));
 		Marker("ChangeBack", new Vector3(-4f, 2f, 0f), new Vector3(1f, 1f, 1f));
-		Marker("Front", new Vector3(-6f, 2f, 0f), new Vector3(0.2f, 1f, 0.2f));
+		Marker("Front", new Vector3(-6f, 2f, 0f), new Vector3(0.2f, 1f, 1f));
 		Marker("Exit", new Vector3(-6f, 2f, -3f), new Vector3(2f, 1f, 1f));
+		// A loop for a part sent to +z: it comes round and back into the start from -z, so a repeater there meets it twice.
+		Marker("Left", new Vector3(0f, 2f, 2f), new Vector3(1f, 1f, 1f));
+		Marker("Front", new Vector3(2.5f, 2f, 1.5f), new Vector3(1f, 1f, 1f));
+		Marker("Right", new Vector3(2f, 2f, -2f), new Vector3(1f, 1f, 1f));
+		Marker("Back", new Vector3(-1.05f, 2f, -1.5f), new Vector3(1f, 1f, 1f));
 		Marker("Outline", new Vector3(3f, 2f, 0f), new Vector3(1f, 1f, 1f));
 		Marker("Outline", new Vector3(0f, 2f, 3f), new Vector3(1f, 1f, 1f));
 		Marker("Outline", new Vector3(0f, 2f, -3f), new Vector3(1f, 1f, 1f));

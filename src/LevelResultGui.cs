@@ -144,9 +144,12 @@ public class LevelResultGui : MonoBehaviour
         if (GUI.Button(new Rect(Screen.width / 2 - -50, Screen.height / 2 - -50, 300, 50), "Try        Again"))
         {
 
-            // Repeater counts and the part's start position are reset through statics read
+            // Each repeater's count is reset here; the part's start position through a static read
             // elsewhere.
-            PushAnimate.RepeatNumber = 0;
+            foreach (PushAnimate piston in FindObjectsOfType(typeof(PushAnimate)))
+            {
+                piston.RepeatNumber = 0;
+            }
             ResetSPos = true;
             start = false;
             PageNumber = 0;

@@ -26,7 +26,7 @@ public class PushAnimate : MonoBehaviour
 	public Material Green;
 
 	[NonSerialized()]
-	public static int RepeatNumber = 0;
+	public int RepeatNumber = 0;
 
 	[NonSerialized()]
 	public static object SlowDown;
@@ -47,8 +47,8 @@ public class PushAnimate : MonoBehaviour
 	public virtual void Update()
 	{
 		bool flag = true;
-		// RepeatNumber is shared by all pistons, so a repeater fires on every second part contact
-		// and the count resets on the third.
+		// Each repeater counts its own part contacts: it fires on the second, and the count resets
+		// on the third.
 		if (RepeatNumber == 3)
 		{
 			RepeatNumber = 0;

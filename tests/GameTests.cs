@@ -364,17 +364,18 @@ public class GameTests
 	}
 
 	[Fact]
-	public void RepeaterTurnsYellowThenFiresGreenAndTryAgainTurnsItRed()
+	public void EachRepeaterFiresOnItsOwnSecondContactAndTryAgainTurnsItRed()
 	{
 		Host host = AtLevel(5);
-		Run(host, "click Repeater Piston (2)", "tile 1 0", "click Right", "tile 0 1");
-		string heads = Run(host, "objects");
-		Assert.Equal(2, heads.Split('\n').Count(line => line.EndsWith("material Red")));
-		heads = Run(host, "click Play", "objects");
+		string heads = Run(host, "click Repeater Piston (2)", "tile 1 0", "click Right", "tile 0 1", "click Play", "objects");
+		Assert.Equal(2, heads.Split('\n').Count(line => line.EndsWith("material Yellow")));
+		host = AtLevel(5);
+		heads = Run(host, "click Repeater Piston (2)", "tile 1 0", "click Single-Use Piston (1)", "click Left", "tile 0 -1", "click Play", "objects");
 		Assert.Contains("Head [Piston Head] at (0.6, 2, 0) material Yellow", heads);
-		Assert.Contains("Head [Piston Head] at (0, 2, 0.4) material Green", heads);
-		Assert.Contains("box \"Level Failed!\"", host.Run("wait 2"));
-		heads = Run(host, "click Try Again", "objects");
-		Assert.Equal(2, heads.Split('\n').Count(line => line.EndsWith("material Red")));
+		Assert.Contains("material Green", Run(host, "wait 1.4", "objects"));
+		Assert.Contains("box \"Level Complete!\"", host.Run("wait 2"));
+		host = AtLevel(5);
+		Assert.Contains("box \"Level Failed!\"", Run(host, "click Repeater Piston (2)", "tile 1 0", "click Auto Piston (2)", "click Right", "tile 0 1", "click Play", "wait 2"));
+		Assert.Contains("Head [Piston Head] at (0.6, 2, 0) material Red", Run(host, "click Try Again", "objects"));
 	}
 }

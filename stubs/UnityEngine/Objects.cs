@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -27,6 +28,12 @@ namespace UnityEngine
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
 			return Engine.Instantiate(original, position, rotation);
+		}
+
+		/// <summary>The components of that type on the scene's active objects.</summary>
+		public static Object[] FindObjectsOfType(Type type)
+		{
+			return Engine.objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).Where(type.IsInstanceOfType).ToArray();
 		}
 
 		/// <summary>Keeps the object's whole tree when another scene loads.</summary>
