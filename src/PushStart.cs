@@ -21,7 +21,7 @@ public class PushStart : MonoBehaviour
 
 	public float NewSpeed;
 
-	private int OriginalSpeed;
+	private float OriginalSpeed;
 
 	public bool IsSingle;
 
@@ -79,7 +79,7 @@ public class PushStart : MonoBehaviour
 		}
 		if (info.gameObject.tag == "ChangeBack")
 		{
-			// OriginalSpeed is the integer part of MoveSpeed, so 4.5 would come back as 4.
+			// OriginalSpeed is MoveSpeed as it was at Start.
 			MoveSpeed = OriginalSpeed;
 		}
 		if (info.gameObject.tag == "Exit")
@@ -114,7 +114,7 @@ public class PushStart : MonoBehaviour
 
 	public virtual void Start()
 	{
-		OriginalSpeed = (int)MoveSpeed;
+		OriginalSpeed = MoveSpeed;
 		if (Entrance == null)
 		{
 			// The entrance is found by the exact object name "Enterance", so renaming that object
@@ -126,8 +126,9 @@ public class PushStart : MonoBehaviour
 	public virtual void FixedUpdate()
 	{
 		bool flag = true;
-		// SlowDown is read by name from PushAnimate every physics step; while it is unset, neither
-		// branch runs and the speed set by the Changer triggers holds.
+		// SlowDown is read by name from PushAnimate every physics step: true slows the part; false
+		// restores the original speed once and unsets it, so that the speed set by the Changer
+		// triggers holds.
 		if (RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(typeof(PushAnimate), "SlowDown"), true))
 		{
 			MoveSpeed = 3f;
@@ -135,6 +136,7 @@ public class PushStart : MonoBehaviour
 		if (RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(typeof(PushAnimate), "SlowDown"), false))
 		{
 			MoveSpeed = OriginalSpeed;
+			RuntimeServices.SetProperty(typeof(PushAnimate), "SlowDown", null);
 		}
 		if (Push.Front == flag)
 		{
