@@ -38,8 +38,8 @@ public class GameMenu : MonoBehaviour
 	public int VolumePage;
 
 	/// <summary>
-	/// VolumePage starts at 5, which is 100 percent. Start sets it again for the instance in the
-	/// scene.
+	/// VolumePage starts at 5, which is 100 percent. Start sets it to the page of the current
+	/// listener volume for the instance in the scene.
 	/// </summary>
 	public GameMenu()
     {
@@ -53,7 +53,7 @@ public class GameMenu : MonoBehaviour
 		// Clearing Quit here stops a value saved in the scene or the inspector from closing the
 		// game on its first frame.
 		this.Quit = false;
-		this.VolumePage = 5;
+		this.VolumePage = (int)(AudioListener.volume * 4f) + 1;
 	}
 
 	/// <summary>
@@ -266,12 +266,12 @@ public class GameMenu : MonoBehaviour
 			GUI.DrawTexture(new Rect((float)(Screen.width / 2 - -262), (float)(Screen.height / 2 - -87), 50f, 50f), this.Lock, ScaleMode.ScaleToFit, true, 1f);
 		}
 		// Once level 11 is unlocked, page 1 points to the next page. The marker is removed again
-		// once level 12 is unlocked.
+		// once level 12 is unlocked, or once a reset locks level 11 again.
 		if (PlayerPrefs.GetInt("Level11Save") == 1)
         {
 			this.AlertNextPage = true;
 		}
-		if (PlayerPrefs.GetInt("Level12Save") == 1)
+		if (PlayerPrefs.GetInt("Level12Save") == 1 || PlayerPrefs.GetInt("Level11Save") == 0)
         {
 			this.AlertNextPage = false;
 		}

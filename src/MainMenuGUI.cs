@@ -49,8 +49,8 @@ public class MainMenuGUI : MonoBehaviour
 	public virtual void Start()
 	{
 		Quit = false; //Starts the game w/o quitting
-		VolumePage = 5;
-		//Starts the game w/ the volume at 100%
+		VolumePage = (int)(AudioListener.volume * 4f) + 1;
+		//Starts the volume page at the current volume (100% at launch)
 
 		//Looks for level save information
 		#region
@@ -509,7 +509,7 @@ public class MainMenuGUI : MonoBehaviour
 		{
 			AlertNextPage = true;
 		}
-		if(PlayerPrefs.GetInt ("Level12Save") ==1)
+		if(PlayerPrefs.GetInt ("Level12Save") ==1 || PlayerPrefs.GetInt ("Level11Save") ==0)
 		{
 			AlertNextPage = false;
 		}
@@ -1051,7 +1051,7 @@ public class MainMenuGUI : MonoBehaviour
 		//Sets graphics levels
 		if(PlayerPrefs.GetInt("VSync") == 1)
 		{
-			QualitySettings.vSyncCount = 2;
+			QualitySettings.vSyncCount = 1;
 			VSync = "On";
 		}
 		if(PlayerPrefs.GetInt("VSync") == 0)

@@ -107,7 +107,7 @@ public class GameTests
 		string graphics = Run(host, "click Back to Options", "click Graphics Settings", "click VSync: Off");
 		Assert.Contains("prefs VSync=1", graphics);
 		Assert.Contains("button \"VSync: On\"", graphics);
-		Assert.Equal(2, QualitySettings.vSyncCount);
+		Assert.Equal(1, QualitySettings.vSyncCount);
 	}
 
 	[Fact]
@@ -295,7 +295,7 @@ public class GameTests
 		Assert.Contains("box \"100%\"", host.Run("click <"));
 		Assert.Equal(1f, AudioListener.volume);
 		Run(host, "click Back to Options", "click Graphics Settings", "click VSync: Off", "click Anti-Aliasing: Off", "click Anti-Aliasing: 2x Multi-Sampling", "click Anti-Aliasing: 4x Multi-Sampling", "click Anisotropic Filtering: Fast", "click Texture: Quality: Low", "click Texture: Quality: Medium");
-		Assert.Equal(2, QualitySettings.vSyncCount);
+		Assert.Equal(1, QualitySettings.vSyncCount);
 		Assert.Equal(8, QualitySettings.antiAliasing);
 		Assert.Equal(AnisotropicFiltering.ForceEnable, QualitySettings.anisotropicFiltering);
 		Assert.Equal(0, QualitySettings.masterTextureLimit);
