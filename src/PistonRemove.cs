@@ -59,13 +59,11 @@ public class PistonRemove : MonoBehaviour
 		base.audio.ignoreListenerVolume = flag;
 		if (isUsed == flag)
 		{
-			// Movement uses fixedDeltaTime inside Update, so the rise per frame does not follow
-			// the frame time.
-			transform.Translate(UnityEngine.Vector3.up * Time.fixedDeltaTime * (float)Speed);
+			transform.Translate(UnityEngine.Vector3.up * Time.deltaTime * (float)Speed);
 		}
 		if (IsDeleted == flag)
 		{
-			transform.Translate(UnityEngine.Vector3.up * Time.fixedDeltaTime * 1f);
+			transform.Translate(UnityEngine.Vector3.up * Time.deltaTime * 1f);
 		}
 	}
 
