@@ -472,7 +472,7 @@ public class GameMenu : MonoBehaviour
 	/// "&lt;" button sets it again. The logo is always drawn at the bottom right and, being 200
 	/// wide from width-150, runs 50 past the right edge before it is scaled to fit.
 	/// </summary>
-	public virtual void Titleeee()
+	public virtual void TitleAndLogo()
     {
         bool x = true;
 		if (this.TitleEnabled == x)
@@ -503,7 +503,7 @@ public class GameMenu : MonoBehaviour
 		// before anything is drawn.
 		GUI.skin = this.newSkin;
 		// The title and logo are drawn first so that the page drawn after them sits on top.
-		this.Titleeee();
+		this.TitleAndLogo();
 		// GUI.Button returns true only on the event in which the click is released. A page change
 		// therefore takes effect on the next OnGUI call.
 		if (PageNumber == 0)

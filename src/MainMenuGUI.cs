@@ -1035,7 +1035,7 @@ public class MainMenuGUI : MonoBehaviour
 	}
 	
 	#region
-	public virtual void Titleeee()
+	public virtual void TitleAndLogo()
 	{
 		if(TitleEnabled == true)
 		{
@@ -1122,7 +1122,7 @@ public class MainMenuGUI : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.skin = newSkin; //Sets the assigned skin
-		Titleeee();
+		TitleAndLogo();
 		//General Main Menu
 		if(PageNumber == 0)
 		{
