@@ -81,13 +81,12 @@ public class GameMenu : MonoBehaviour
 
 	public virtual void LevelSelectPage1()
     {
-		bool x = true;
 		// The rectangle is 10000 by 10000 and ends at the bottom-right screen corner, so it covers
 		// the whole screen at any resolution up to that size and dims the menu behind it.
 		GUI.Box(new Rect((float)(Screen.width - 10000), (float)(Screen.height - 10000), 10000f, 10000f), string.Empty);
 		// AlertNextPage is read here before it is updated at the end of this method, so the marker
 		// shows the value from the previous call.
-		if (this.AlertNextPage == x)
+		if (this.AlertNextPage)
         {
 			// The marker is drawn at the same place as the ">" button, just before the button, so
 			// it appears under it.
@@ -474,8 +473,7 @@ public class GameMenu : MonoBehaviour
 	/// </summary>
 	public virtual void TitleAndLogo()
     {
-        bool x = true;
-		if (this.TitleEnabled == x)
+		if (this.TitleEnabled)
         {
 			GUI.DrawTexture(new Rect((float)(-40), (float)(-205), 600f, 600f), this.Title, ScaleMode.ScaleToFit, true, 1.25f);
 		}
@@ -489,8 +487,7 @@ public class GameMenu : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
     {
-		bool x = true;
-		if (this.Quit == x)
+		if (this.Quit)
         {
 			Application.Quit();
 			this.Quit = false;

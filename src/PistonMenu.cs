@@ -224,7 +224,7 @@ public class PistonMenu : MonoBehaviour
 		{
 			// Set after LoadLevel, since the scene switch happens at the end of the frame and the
 			// static survives it.
-			Application.LoadLevel((int)(1));
+			Application.LoadLevel(1);
 			MainMenuGUI.PageNumber = (1);
 		}
 		if(PistonMenu.start == true)

@@ -32,21 +32,19 @@ public class SoundFX : MonoBehaviour
     public virtual void SoundPlay()
     {
         // Each flag is a one-frame request: it plays once, then clears.
-        bool x = true;
-
-        if (PartHit == x)
+        if (PartHit)
         {
             audio.PlayOneShot(PartHitSound);
             PartHit = false;
         }
 
-        if (PlacePiston == x)
+        if (PlacePiston)
         {
             audio.PlayOneShot(PlacePistonSound);
             PlacePiston = false;
         }
 
-        if (Win == x)
+        if (Win)
         {
 
             audio.PlayOneShot(WinSound);
